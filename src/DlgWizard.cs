@@ -874,7 +874,7 @@ namespace draranor
         {
             try
             {
-                UpdateFoldersControlsState( null, EventArgs.Empty );
+                UpdateFilesControlsState( null, EventArgs.Empty );
             }
             catch( Exception ex )
             {

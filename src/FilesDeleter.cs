@@ -97,11 +97,14 @@ try
                     switch (filenameItem.MatchType)
                     {
                         case PatternMatchType.EXACT:
-                            globalPattern += string.Format("({0})", pattern);
+                            globalPattern += string.Format("^({0})$", pattern);
                             break;
                         case PatternMatchType.WILDCARS:
                             //http://stackoverflow.com/questions/6320457/convert-a-string-with-wildcard-to-regexp
-                            globalPattern += string.Format("({0})", pattern.Replace("\\*", ".*").Replace("\\?", ".?"));
+                            globalPattern += string.Format("^({0})$", pattern.Replace("\\*", ".*").Replace("\\?", ".?"));
+                            break;
+                        case PatternMatchType.REGEX:
+                            globalPattern += string.Format("({0})", filenameItem.Pattern);
                             break;
                     }
                 }
@@ -468,8 +471,9 @@ try
         if (rule.Action.Compress)
         {
             //zip dir first
-            if (rule.Action.Type == ActionType.COPY ||
-                rule.Action.Type == ActionType.MOVE)
+            // with nothing matched the zip folder was never made and there is nothing to pack
+            if ((rule.Action.Type == ActionType.COPY ||
+                rule.Action.Type == ActionType.MOVE) && Directory.Exists(actionDirPath))
             {
                 log.Info("compressing");
 

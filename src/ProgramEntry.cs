@@ -48,7 +48,7 @@ namespace draranor
                 {
                     // If parsing fails the arguments are ignored and the program falls through to
                     // the window with the default settings path.
-                    if (CommandLine.Parser.Default.ParseArguments(args, options))
+                    if (new CommandLine.Parser(ps => ps.AutoHelp = false).ParseArguments(() => options, args).Tag == ParserResultType.Parsed)
                     {
                         if (options.Help)
                         {
@@ -205,11 +205,13 @@ namespace draranor
                 {
                     Heading = new HeadingInfo(DEFS.APP_NAME, DEFS.APP_VERSION.ToString(3)),
                     Copyright = new CopyrightInfo("MSH Software", 2017),
-                    AddDashesToOption = true
+                    AddDashesToOption = true,
+                    AutoHelp = false,
+                    AutoVersion = false
                 };
                 // Shown ahead of the option list in the --help output.
                 help.AddPreOptionsLine(@"Usage: GarneTix.DeleteFilesOlderThan.exe -f settings.xml -o c:\reports\");
-                help.AddOptions(this);
+                help.AddOptions(CommandLine.Parser.Default.ParseArguments(() => this, new string[0]));
                 return help;
             }
         }

@@ -2,6 +2,7 @@ using draranor.desc;
 using draranor.jobs;
 using System;
 using System.IO;
+using System.Linq;
 using System.Text;
 
 namespace draranor
@@ -92,11 +93,11 @@ namespace draranor
                     continue;
                 }
 
-                // Splits on commas together with surrounding spaces and any adjacent quote, so a
-                // quoted field keeps only its outer quotes at the line ends. A comma inside a
-                // quoted value still splits it and shifts later columns.
-                string pattern = "\"?\\s*,\\s*\"?";
-                string[] dataValues = System.Text.RegularExpressions.Regex.Split(line, pattern);
+                // Splits on the commas outside quotes, then drops the quotes ExportToCSV put
+                // around a field that holds a comma.
+                string pattern = ",(?=(?:[^\"]*\"[^\"]*\")*[^\"]*$)";
+                string[] dataValues = System.Text.RegularExpressions.Regex.Split(line, pattern)
+                    .Select(v => v.Trim('"')).ToArray();
 
                 ResultDesc rd = new ResultDesc();
 

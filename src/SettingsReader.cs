@@ -39,9 +39,8 @@ namespace draranor
                 XmlDocument doc = new XmlDocument();
                 log.Info("loading xml file");
                 doc.Load(Path);
-                // Assumes the first child of the document is the root element, so an XML
-                // declaration or a leading comment would shift this lookup.
-                XmlNode rootEl = doc.ChildNodes[0].ChildNodes[0];
+                // The rules element is the first child of the root element.
+                XmlNode rootEl = doc.DocumentElement.ChildNodes[0];
                 log.Info("xml file: {0}", rootEl.InnerXml);
 
                 foreach (XmlNode rule in rootEl.ChildNodes)
