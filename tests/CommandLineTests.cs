@@ -19,9 +19,12 @@ namespace draranor.Tests
             psi.EnvironmentVariables["XDG_DATA_HOME"] = Path.Combine(Ui.Root, "data");
             using (Process p = Process.Start(psi))
             {
-                string output = p.StandardOutput.ReadToEnd();
-                Assert.True(p.WaitForExit(60000));
-                return output;
+                var output = p.StandardOutput.ReadToEndAsync();
+                bool ended = p.WaitForExit(60000);
+                if (!ended)
+                    p.Kill();
+                Assert.True(ended, "the program did not end");
+                return output.Result;
             }
         }
 
