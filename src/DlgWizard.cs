@@ -222,6 +222,10 @@ namespace draranor
         public DlgWizard()
         {
             InitializeComponent();
+            // Mono moves the right-anchored buttons out of the tab pages when it rescales the
+            // form for the font set in BaseForm.OnLoad; without autoscaling they stay in view.
+            if( Type.GetType( "Mono.Runtime" ) != null )
+                AutoScaleMode = AutoScaleMode.None;
 
             // populate combo Time > Newer/Older-> 'newer x' (1st combo)
             wndComboOlderNewerThanX.Items.Add( new OlderNewerTypeItem( OlderNewerType.OLDER ) );
