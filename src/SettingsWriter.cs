@@ -120,8 +120,7 @@ namespace draranor
             }
             rootEl.AppendChild(plane);
 
-            // Without an XML declaration the root element is the document's first child, which is
-            // where SettingsReader expects it.
+            // SettingsReader reads the rules element from this root element.
             doc.AppendChild(rootEl);
 
             doc.Save(path);
