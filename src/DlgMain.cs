@@ -287,12 +287,13 @@ namespace draranor
         {
             try
             {
-                if (SelectedJobs.Length != 1)
+                JobsManager.JobItem[] selected = SelectedJobs;
+                if (selected.Length != 1)
                     return;
 
                 wndListReport.BeginUpdate();
                 wndListReport.Items.Clear();
-                foreach (ResultDesc r in LoadedJob(SelectedJobs[0]).Report.Files)
+                foreach (ResultDesc r in LoadedJob(selected[0]).Report.Files)
                 {
                     wndListReport.Items.Add(new ListViewItem(new[] {
                         r.Name, r.Size.ToString(),
@@ -312,7 +313,8 @@ namespace draranor
         {
             try
             {
-                if (SelectedJobs.Length != 1)
+                JobsManager.JobItem[] selected = SelectedJobs;
+                if (selected.Length != 1)
                     return;
 
                 using (SaveFileDialog dlg = new SaveFileDialog())
@@ -322,7 +324,7 @@ namespace draranor
                         return;
 
                     using (new WaitCursor())
-                        ReportExporterImporter.ExportToCSV(dlg.FileName, LoadedJob(SelectedJobs[0]));
+                        ReportExporterImporter.ExportToCSV(dlg.FileName, LoadedJob(selected[0]));
                 }
             }
             catch (Exception ex)
