@@ -143,6 +143,7 @@ namespace draranor.Tests
             string appDir = Ui.NewFolder();
             string data = Ui.NewFolder("a.log");
             var first = new JobsManager(new LicenseDesc(false, false, ""));
+            first.OnAddJob += ji => first.OnPauseJob(ji);
             first.AddJob(LogsRule(data));
             first.KillAll();
             first.WriteSettings(appDir);
@@ -154,8 +155,9 @@ namespace draranor.Tests
             second.ReadSettings(appDir, restored);
             try
             {
-                Assert.Equal(JobsManager.JobState.WAITING, restored.State);
+                Assert.Equal(JobsManager.JobState.PAUSED, restored.State);
                 Assert.Empty(restored.Report.Files);
+                second.OnResumeJob(restored);
                 Ui.WaitFor(() => restored.State == JobsManager.JobState.FINISHED);
                 Assert.Equal("a.log", Assert.Single(restored.Report.Files).Name);
             }
