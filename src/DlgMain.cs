@@ -41,6 +41,9 @@ namespace draranor
                 wndListRules.Items.Add(FillRuleItem(new ListViewItem(), rule));
 
             jobsManager = new JobsManager(license);
+            // Each restored job gets its report from reports/ as it is restored, so that a job left
+            // waiting can run.
+            jobsManager.OnRecreateJob += ji => jobsManager.ReadSettings(appDir, ji);
             // Assigned once, before the jobs are read, so restored jobs get their rows.
             wndListJobs.JobsManagerAssoc = jobsManager;
         }
@@ -224,16 +227,6 @@ namespace draranor
             get { return wndListJobs.SelectedItems.Cast<ListViewItem>().Select(i => (JobsManager.JobItem)i.Tag).ToArray(); }
         }
 
-        /// <summary>
-        /// A job restored from jobs.xml has no report until it is loaded from reports/.
-        /// </summary>
-        private JobsManager.JobItem LoadedJob(JobsManager.JobItem ji)
-        {
-            if (ji.Report == null)
-                jobsManager.ReadSettings(appDir, ji);
-            return ji;
-        }
-
         private void OnButtonRun_Click(object sender, EventArgs e)
         {
             // Inactive rules are skipped, as on the command line.
@@ -245,28 +238,30 @@ namespace draranor
             }
         }
 
+        /// <summary>
+        /// The selected jobs in one of the given states; the others are left as they are.
+        /// </summary>
+        private JobsManager.JobItem[] SelectedJobsIn(params JobsManager.JobState[] states)
+        {
+            return SelectedJobs.Where(ji => states.Contains(ji.State)).ToArray();
+        }
+
         private void OnButtonPause_Click(object sender, EventArgs e)
         {
-            foreach (JobsManager.JobItem ji in SelectedJobs)
+            foreach (JobsManager.JobItem ji in SelectedJobsIn(JobsManager.JobState.WAITING))
                 jobsManager.OnPauseJob(ji);
         }
 
         private void OnButtonResume_Click(object sender, EventArgs e)
         {
-            try
-            {
-                foreach (JobsManager.JobItem ji in SelectedJobs)
-                    jobsManager.OnResumeJob(LoadedJob(ji));
-            }
-            catch (Exception ex)
-            {
-                ShowError("Cannot resume job.", ex);
-            }
+            foreach (JobsManager.JobItem ji in SelectedJobsIn(JobsManager.JobState.PAUSED))
+                jobsManager.OnResumeJob(ji);
         }
 
         private void OnButtonStop_Click(object sender, EventArgs e)
         {
-            foreach (JobsManager.JobItem ji in SelectedJobs)
+            foreach (JobsManager.JobItem ji in SelectedJobsIn(JobsManager.JobState.WAITING,
+                         JobsManager.JobState.RUNNING, JobsManager.JobState.PAUSED))
                 jobsManager.StopJob(ji);
         }
 
@@ -285,15 +280,16 @@ namespace draranor
 
         private void OnButtonShowReport_Click(object sender, EventArgs e)
         {
+            // A running job's report is still being written by the worker, so it is left alone.
+            JobsManager.JobItem[] selected = SelectedJobs;
+            if (selected.Length != 1 || selected[0].State == JobsManager.JobState.RUNNING)
+                return;
+
+            wndListReport.BeginUpdate();
             try
             {
-                JobsManager.JobItem[] selected = SelectedJobs;
-                if (selected.Length != 1)
-                    return;
-
-                wndListReport.BeginUpdate();
                 wndListReport.Items.Clear();
-                foreach (ResultDesc r in LoadedJob(selected[0]).Report.Files)
+                foreach (ResultDesc r in selected[0].Report.Files)
                 {
                     wndListReport.Items.Add(new ListViewItem(new[] {
                         r.Name, r.Size.ToString(),
@@ -301,11 +297,14 @@ namespace draranor
                         r.ReadOnly ? "Yes" : "No", r.Hidden ? "Yes" : "No", r.System ? "Yes" : "No",
                         r.SourcePath, r.DestinationPath, r.Status }));
                 }
-                wndListReport.EndUpdate();
             }
             catch (Exception ex)
             {
                 ShowError("Cannot show report.", ex);
+            }
+            finally
+            {
+                wndListReport.EndUpdate();
             }
         }
 
@@ -314,7 +313,7 @@ namespace draranor
             try
             {
                 JobsManager.JobItem[] selected = SelectedJobs;
-                if (selected.Length != 1)
+                if (selected.Length != 1 || selected[0].State == JobsManager.JobState.RUNNING)
                     return;
 
                 using (SaveFileDialog dlg = new SaveFileDialog())
@@ -324,7 +323,7 @@ namespace draranor
                         return;
 
                     using (new WaitCursor())
-                        ReportExporterImporter.ExportToCSV(dlg.FileName, LoadedJob(selected[0]));
+                        ReportExporterImporter.ExportToCSV(dlg.FileName, selected[0]);
                 }
             }
             catch (Exception ex)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -78,7 +79,7 @@ namespace draranor.Tests
         }
 
         [Fact]
-        public void PausedAndStoppedJobsDoNotStartAndResumedOnesDo()
+        public void PauseResumeAndStopActOnlyOnJobsInTheirStates()
         {
             string data = Ui.NewFolder("a.log");
             Open(LogsRule(data));
@@ -99,6 +100,14 @@ namespace draranor.Tests
             Ui.WaitFor(() => Jobs.Items[0].SubItems[1].Text == "Finished");
             Assert.False(File.Exists(Path.Combine(data, "a.log")));
             Assert.Equal("Stopped", Jobs.Items[1].SubItems[1].Text);
+
+            // A finished job cannot be paused or stopped, and a stopped one is not resumed.
+            Jobs.Items[1].Selected = true;
+            foreach (string button in new[] { "wndButtonPause", "wndButtonResume", "wndButtonStop" })
+                Ui.Click(main, button);
+            System.Threading.Thread.Sleep(1500);
+            Application.DoEvents();
+            Assert.Equal(new[] { "Finished", "Stopped" }, Jobs.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
 
             Ui.Click(main, "wndButtonClearFinished");
             Assert.Empty(Jobs.Items);
@@ -138,33 +147,52 @@ namespace draranor.Tests
         }
 
         [Fact]
-        public void RestoredJobRunsAgainWithItsReportLoaded()
+        public void JobLeftWaitingWhenTheWindowClosedRunsAtTheNextStart()
         {
-            string appDir = Ui.NewFolder();
-            string data = Ui.NewFolder("a.log");
-            var first = new JobsManager(new LicenseDesc(false, false, ""));
-            first.OnAddJob += ji => first.OnPauseJob(ji);
-            first.AddJob(LogsRule(data));
-            first.KillAll();
-            first.WriteSettings(appDir);
+            string data = Ui.NewFolder("a.log", "b.txt");
+            var waiting = new List<JobsManager.JobItem> { new JobsManager.JobItem(LogsRule(data)) };
+            File.WriteAllText(Path.Combine(Ui.AppDir, "jobs.xml"), SerializerToXML.Serialize(waiting));
 
-            var second = new JobsManager(new LicenseDesc(false, false, ""));
-            JobsManager.JobItem restored = null;
-            second.OnRecreateJob += ji => restored = ji;
-            second.ReadSettings(appDir);
-            second.ReadSettings(appDir, restored);
-            try
+            Open(LogsRule(data));
+
+            Ui.WaitFor(() => Jobs.Items[0].SubItems[1].Text == "Finished");
+            Assert.Equal("1/2", Jobs.Items[0].SubItems[4].Text);
+            Assert.Equal(new[] { "b.txt" }, Directory.GetFiles(data).Select(Path.GetFileName));
+            Select(0);
+            Ui.Click(main, "wndButtonShowReport");
+            Assert.Equal(2, Report.Items.Count);
+        }
+
+        [Fact]
+        public void ReportOfARunningJobIsLeftAloneUntilItEnds()
+        {
+            string data = Ui.NewFolder(Enumerable.Range(0, 2000).Select(i => i + ".txt").ToArray());
+            Open(LogsRule(data));
+            Run(0);
+            Ui.WaitFor(() => Jobs.Items[0].SubItems[1].Text == "Running...");
+            Select(0);
+            var shown = new List<string>();
+            using (var closer = new Timer { Interval = 100 })
             {
-                Assert.Equal(JobsManager.JobState.PAUSED, restored.State);
-                Assert.Empty(restored.Report.Files);
-                second.OnResumeJob(restored);
-                Ui.WaitFor(() => restored.State == JobsManager.JobState.FINISHED);
-                Assert.Equal("a.log", Assert.Single(restored.Report.Files).Name);
+                closer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    {
+                        shown.Add(f.GetType().Name);
+                        f.Close();
+                    }
+                };
+                closer.Start();
+                Ui.Click(main, "wndButtonShowReport");
+                Ui.Click(main, "wndButtonExportReport");
             }
-            finally
-            {
-                second.KillAll();
-            }
+
+            Assert.Equal("Running...", Jobs.Items[0].SubItems[1].Text);
+            Assert.Empty(shown);
+            Assert.Empty(Report.Items);
+            Ui.WaitFor(() => Jobs.Items[0].SubItems[1].Text == "Finished");
+            Ui.Click(main, "wndButtonShowReport");
+            Assert.Equal(2000, Report.Items.Count);
         }
     }
 }
