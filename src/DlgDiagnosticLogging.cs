@@ -15,9 +15,9 @@ namespace draranor
         {
             InitializeComponent();
 
-            // The trailing backslash is kept in the shown text and in the path passed to
-            // Process.Start.
-            wndTextLogsPath.Text = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\MSH Delete Files Older Than\";
+            // The trailing separator is kept in the shown text and in the path that is opened.
+            wndTextLogsPath.Text = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
+                "MSH Delete Files Older Than") + Path.DirectorySeparatorChar;
 
             // Checked once at construction; if the folder appears later, the button stays disabled
             // until the dialog is reopened.
@@ -34,7 +34,11 @@ namespace draranor
             {
                 // Failures are only logged, so the user sees no message when the folder cannot be
                 // opened.
-                Process.Start(wndTextLogsPath.Text);
+                // Mono's shell execute does not hand a folder to the desktop, so xdg-open is started.
+                if (Type.GetType("Mono.Runtime") != null)
+                    Process.Start(new ProcessStartInfo("xdg-open", "\"" + wndTextLogsPath.Text + "\"") { UseShellExecute = false });
+                else
+                    Process.Start(wndTextLogsPath.Text);
             }
             catch (Exception ex)
             {

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 using draranor.desc;
@@ -45,21 +46,35 @@ namespace draranor.Tests
         }
 
         [Fact]
-        public void OptionsShowTheExistingLogFolderWithTheLogFilesInIt()
+        public void OptionsShowTheLogFolderWithItsLogFilesAndOpenHandsItToXdgOpen()
         {
+            string bin = Ui.NewFolder();
+            string opened = Path.Combine(bin, "opened");
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + opened + "\n");
+            Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
             Open();
             string shown = null;
-            bool canOpen = false;
             Ui.WhenShown<DlgDiagnosticLogging>(dlg =>
             {
                 shown = Ui.Get<TextBox>(dlg, "wndTextLogsPath").Text;
-                canOpen = Ui.Get<Button>(dlg, "wndButtonDiagOpen").Enabled;
+                Ui.Click(dlg, "wndButtonDiagOpen");
                 Ui.Click(dlg, "wndButtonClose");
             });
 
-            Ui.Click(main, "wndButtonOptions");
+            try
+            {
+                Ui.Click(main, "wndButtonOptions");
+                Ui.WaitFor(() => File.Exists(opened) && File.ReadAllText(opened) != "");
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
 
-            Assert.True(canOpen);
+            Assert.Equal(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "MSH Delete Files Older Than") + "/", shown);
+            Assert.Equal(shown + "\n", File.ReadAllText(opened));
             Assert.NotEmpty(Directory.GetFiles(shown, "log-*.txt"));
         }
 
