@@ -634,14 +634,14 @@ namespace draranor
                 {
                     desc.MatchFilesType = MatchFilesWhichType.OLDER_NEWER_BETWEEN;
                     desc.AreArentType = ( ( AreArentTypeItem ) wndComboOlderNewerBetween.SelectedItem ).Value;
-                    desc.LeftDate = wndDateOlderNewerBetweenLeft.Value;
-                    desc.RightDate = wndDateOlderNewerBetweenRight.Value;
+                    desc.LeftDate = wndDateOlderNewerBetweenLeft.Value.Date;
+                    desc.RightDate = wndDateOlderNewerBetweenRight.Value.Date;
                 }
                 else if( wndRadioOlderNewerThanDate.Checked )
                 {
                     desc.MatchFilesType = MatchFilesWhichType.OLDER_NEWER_THAN_DATE;
                     desc.OlderNewerType = ( ( OlderNewerTypeItem ) wndComboOlderNewerThanDate.SelectedItem ).Value;
-                    desc.LeftDate = wndDateOlderNewerThis.Value;
+                    desc.LeftDate = wndDateOlderNewerThis.Value.Date;
                 }
                 else
                 {

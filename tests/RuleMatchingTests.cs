@@ -21,14 +21,14 @@ namespace draranor.Tests
             return rule;
         }
 
-        private static JobsManager.JobItem Run(RuleDesc rule)
+        internal static JobsManager.JobItem Run(RuleDesc rule)
         {
             var ji = new JobsManager.JobItem(rule);
             new FilesDeleter(new LicenseDesc(false, false, "")).Proceed(ji);
             return ji;
         }
 
-        private static string[] Handled(JobsManager.JobItem ji) =>
+        internal static string[] Handled(JobsManager.JobItem ji) =>
             ji.Report.Files.Where(f => f.Status != "Skipped").Select(f => f.Name).OrderBy(n => n).ToArray();
 
         [Fact]

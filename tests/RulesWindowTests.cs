@@ -116,6 +116,35 @@ namespace draranor.Tests
         }
 
         [Fact]
+        public void WizardDateBoundsAreThePickedDaysSoTheRuleActsTheSameAfterARestart()
+        {
+            DateTime left = DateTime.Today.AddDays(-13), right = DateTime.Today;
+            string data = Ui.NewFolder("first", "last");
+            File.SetLastWriteTime(Path.Combine(data, "first"), left.AddHours(9));
+            File.SetLastWriteTime(Path.Combine(data, "last"), right.AddHours(9));
+            var rule = Rule("between");
+            rule.Folders.Add(new FolderDesc(data, false, false));
+            rule.Action.Type = ActionType.NONE;
+            Open(new SettingsDesc());
+            Ui.WhenShown<DlgWizard>(wizard =>
+            {
+                wizard.DlgRule = rule;
+                Ui.Get<RadioButton>(wizard, "wndRadioOlderNewerBetween").Checked = true;
+                // The pickers keep the time of day they were opened at, here 10:00.
+                Ui.Get<DateTimePicker>(wizard, "wndDateOlderNewerBetweenLeft").Value = left.AddHours(10);
+                Ui.Get<DateTimePicker>(wizard, "wndDateOlderNewerBetweenRight").Value = right.AddHours(10);
+                Ui.Click(wizard, "wndButtonOK");
+            });
+
+            Ui.Click(main, "wndButtonAddRule");
+
+            RuleDesc made = (RuleDesc)Assert.Single(Rules.Items.Cast<ListViewItem>()).Tag;
+            Assert.Equal((left, right), (made.Time.LeftDate, made.Time.RightDate));
+            Assert.Equal(new[] { "first" }, RuleMatchingTests.Handled(RuleMatchingTests.Run(made)));
+            Assert.Equal(new[] { "first" }, RuleMatchingTests.Handled(RuleMatchingTests.Run(Assert.Single(Saved))));
+        }
+
+        [Fact]
         public void WizardEditsAndRemovesFoldersAndPatternsFromButtonsMenusAndDoubleClick()
         {
             var rule = Rule("r");
