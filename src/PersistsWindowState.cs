@@ -24,6 +24,7 @@ namespace draranor
 
         private void parent_Shown(object sender, System.EventArgs e)
         {
+            this.Form.Size = new Size(Width, Height);
         }
 
         private bool lockApiCall;
@@ -60,6 +61,10 @@ namespace draranor
         {
             if (LicenseManager.UsageMode == LicenseUsageMode.Designtime)
                 return;
+
+            string base_key = this.Form.GetType().Name;
+            Store(base_key + "_width", Width);
+            Store(base_key + "_height", Height);
         }
 
         public void Store(string key, object value)

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using draranor.desc;
@@ -43,6 +44,17 @@ namespace draranor.Tests
 
             Open();
             Assert.Equal(Orientation.Horizontal, Layout);
+        }
+
+        [Fact]
+        public void WindowSizeIsKeptFromOneStartToTheNext()
+        {
+            Open();
+            Application.DoEvents();
+            main.Size = new Size(700, 500);
+
+            Open();
+            Ui.WaitFor(() => main.Size == new Size(700, 500), 3000);
         }
 
         [Fact]
