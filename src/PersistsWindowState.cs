@@ -51,6 +51,7 @@ namespace draranor
             RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\ZENVIVO Software\\ZENVIVO DFOT");
             if (key == null) return;
             string base_key = this.Form.GetType().Name;
+            if (key.GetValue(base_key + "_width") == null) return;
             Width = (int)key.GetValue(base_key + "_width", Form.Size.Width);
             Height = (int)key.GetValue(base_key + "_height", Form.Size.Height);
 

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using draranor.desc;
 using Xunit;
@@ -67,10 +68,11 @@ namespace draranor.Tests
             string path = Environment.GetEnvironmentVariable("PATH");
             Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
             Open();
-            string shown = null;
+            string shown = null, cut = null;
             Ui.WhenShown<DlgDiagnosticLogging>(dlg =>
             {
                 shown = Ui.Get<TextBox>(dlg, "wndTextLogsPath").Text;
+                cut = string.Join(" ", dlg.Controls.Cast<Control>().Where(c => !dlg.ClientRectangle.Contains(c.Bounds)).Select(c => c.Name));
                 Ui.Click(dlg, "wndButtonDiagOpen");
                 Ui.Click(dlg, "wndButtonClose");
             });
@@ -85,6 +87,7 @@ namespace draranor.Tests
                 Environment.SetEnvironmentVariable("PATH", path);
             }
 
+            Assert.Equal("", cut);
             Assert.Equal(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "MSH Delete Files Older Than") + "/", shown);
             Assert.Equal(shown + "\n", File.ReadAllText(opened));
             Assert.NotEmpty(Directory.GetFiles(shown, "log-*.txt"));
