@@ -647,7 +647,7 @@ namespace draranor
                 {
                     desc.MatchFilesType = MatchFilesWhichType.OLDER_NEWER_THAN_X;
                     desc.OlderNewerType = ( ( OlderNewerTypeItem ) wndComboOlderNewerThanX.SelectedItem ).Value;
-                    // int.Parse throws on empty or non-numeric text. FormClosing rejects an empty
+                    // int.Parse throws on empty or non-numeric text. FormClosing rejects such a
                     // value on OK, and the key filter keeps typed input to digits.
                     desc.PeriodValue = int.Parse( wndTextNumOfX.Text );
                     desc.PeriodType = ( ( PeriodTypeItem ) wndComboOlderNewerPeriod.SelectedItem ).Value;
@@ -1091,7 +1091,7 @@ namespace draranor
                 }
 
                 // check time settings (value should be specified)
-                if( String.IsNullOrEmpty( wndTextNumOfX.Text.Trim() ) )
+                if( !int.TryParse( wndTextNumOfX.Text, out _ ) )
                 {
                     MessageBox.Show( "Please define files older than value.", DEFS.APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Exclamation );
                     e.Cancel = true;
@@ -1099,7 +1099,7 @@ namespace draranor
                 }
 
                 // check filename/size filter settings
-                if( String.IsNullOrEmpty( wndTextFileSize.Text.Trim() ) )
+                if( !int.TryParse( wndTextFileSize.Text, out _ ) )
                 {
                     MessageBox.Show( "Please define file size value.", DEFS.APP_NAME, MessageBoxButtons.OK, MessageBoxIcon.Exclamation );
                     e.Cancel = true;

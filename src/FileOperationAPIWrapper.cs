@@ -26,7 +26,8 @@ namespace draranor
             fileop.wFunc = FO_DELETE;
             fileop.pFrom = path + '\0' + '\0';
             fileop.fFlags = (short)(FOF_ALLOWUNDO | FOF_NOCONFIRMATION);
-            SHFileOperation(ref fileop);
+            if (SHFileOperation(ref fileop) != 0 || fileop.fAnyOperationsAborted)
+                throw new System.IO.IOException("Cannot move " + path + " to the Recycle Bin.");
         }
 
         [DllImport("shell32.dll", CharSet = CharSet.Auto)]

@@ -683,41 +683,41 @@ try
                     diff = dtNow - fi.LastAccessTime;
                     break;
             }
-            int file_date = Convert.ToInt32(diff.TotalDays); //days by default
+            int file_date = Convert.ToInt32(Math.Floor(diff.TotalDays)); //days by default
             log.Info("file date in days: [{0}]", file_date.ToString());
 
             switch (time.PeriodType)
             {
                 case PeriodType.SECOND:
                     log.Info("PeriodType.SECOND");
-                    file_date = Convert.ToInt32(diff.TotalSeconds);
+                    file_date = Convert.ToInt32(Math.Floor(diff.TotalSeconds));
                     break;
                 case PeriodType.MINUTE:
                     log.Info("PeriodType.MINUTE");
-                    file_date = Convert.ToInt32(diff.TotalMinutes);
+                    file_date = Convert.ToInt32(Math.Floor(diff.TotalMinutes));
                     break;
                 case PeriodType.HOUR:
                     log.Info("PeriodType.HOUR");
-                    file_date = Convert.ToInt32(diff.TotalHours);
+                    file_date = Convert.ToInt32(Math.Floor(diff.TotalHours));
                     break;
                 case PeriodType.DAY:
                 default:
                     log.Info("PeriodType.DAY");
-                    file_date = Convert.ToInt32(diff.TotalDays);
+                    file_date = Convert.ToInt32(Math.Floor(diff.TotalDays));
                     break;
                 case PeriodType.MONTH:
                     log.Info("PeriodType.MONTH");
                     if (diff.TotalDays < 30)
                         file_date = 0;
                     else
-                        file_date = Convert.ToInt32(diff.TotalDays / 30);
+                        file_date = Convert.ToInt32(Math.Floor(diff.TotalDays / 30));
                     break;
                 case PeriodType.YEAR:
                     log.Info("PeriodType.YEAR");
                     if (diff.TotalDays < 365)
                         file_date = 0;
                     else
-                        file_date = Convert.ToInt32(diff.TotalDays / 365);
+                        file_date = Convert.ToInt32(Math.Floor(diff.TotalDays / 365));
                     break;
             }
             log.Info("file date in periodtype: [{0}]", file_date.ToString());

@@ -48,12 +48,14 @@ namespace draranor
             if (LicenseManager.UsageMode == LicenseUsageMode.Designtime)
                 return;
 
-            RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\ZENVIVO Software\\ZENVIVO DFOT");
-            if (key == null) return;
-            string base_key = this.Form.GetType().Name;
-            if (key.GetValue(base_key + "_width") == null) return;
-            Width = (int)key.GetValue(base_key + "_width", Form.Size.Width);
-            Height = (int)key.GetValue(base_key + "_height", Form.Size.Height);
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\ZENVIVO Software\\ZENVIVO DFOT"))
+            {
+                if (key == null) return;
+                string base_key = this.Form.GetType().Name;
+                if (key.GetValue(base_key + "_width") == null) return;
+                Width = (int)key.GetValue(base_key + "_width", Form.Size.Width);
+                Height = (int)key.GetValue(base_key + "_height", Form.Size.Height);
+            }
 
             lockApiCall = true;
         }
@@ -70,13 +72,13 @@ namespace draranor
 
         public void Store(string key, object value)
         {
-            RegistryKey regKey = Registry.CurrentUser.CreateSubKey("Software\\ZENVIVO Software\\ZENVIVO DFOT");
-            regKey.SetValue(key, value);
+            using (RegistryKey regKey = Registry.CurrentUser.CreateSubKey("Software\\ZENVIVO Software\\ZENVIVO DFOT"))
+                regKey.SetValue(key, value);
         }
         public object Load(string key, object def)
         {
-            RegistryKey regKey = Registry.CurrentUser.CreateSubKey("Software\\ZENVIVO Software\\ZENVIVO DFOT");
-            return regKey.GetValue(key, def);
+            using (RegistryKey regKey = Registry.CurrentUser.CreateSubKey("Software\\ZENVIVO Software\\ZENVIVO DFOT"))
+                return regKey.GetValue(key, def);
         }
     }
 }

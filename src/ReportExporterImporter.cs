@@ -81,10 +81,9 @@ namespace draranor
 
             ResultsDesc results = new ResultsDesc();
 
-            StreamReader sr = new StreamReader(path);
-            string line;
             bool first = true;
-            while ((line = sr.ReadLine()) != null)
+            // File.ReadLines closes the file when the loop ends or throws.
+            foreach (string line in File.ReadLines(path))
             {
                 // Skips the header row.
                 if (first)

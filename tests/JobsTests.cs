@@ -127,6 +127,15 @@ namespace draranor.Tests
             ListViewItem row = Assert.Single(Jobs.Items.Cast<ListViewItem>());
             Assert.Equal(new[] { "logs", "Finished", "1/2" }, new[] { row.Text, row.SubItems[1].Text, row.SubItems[4].Text });
 
+            // The restored job's report was read back; closing still writes the next job's report.
+            Run(0);
+            Ui.WaitFor(() => Jobs.Items[1].SubItems[1].Text == "Finished");
+            main.Close();
+            Open(LogsRule(data));
+            Select(1);
+            Ui.Click(main, "wndButtonShowReport");
+            Assert.Equal("c.txt", Assert.Single(Report.Items.Cast<ListViewItem>()).Text);
+
             Select(0);
             Ui.Click(main, "wndButtonShowReport");
             ListViewItem file = Report.Items.Cast<ListViewItem>().Single(i => i.Text == "a,b.log");

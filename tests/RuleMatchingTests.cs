@@ -52,6 +52,7 @@ namespace draranor.Tests
         {
             string dir = Ui.NewFolder("old", "new");
             File.WriteAllBytes(Path.Combine(dir, "big"), new byte[4000]);
+            File.SetLastWriteTime(Path.Combine(dir, "new"), DateTime.Now.AddHours(-14));
             File.SetLastWriteTime(Path.Combine(dir, "old"), DateTime.Now.AddDays(-10));
             File.SetLastWriteTime(Path.Combine(dir, "big"), DateTime.Now.AddDays(-3));
             var rule = RuleFor(dir);
@@ -64,6 +65,8 @@ namespace draranor.Tests
             Assert.Equal(new[] { "new", "old" }, Handled(Run(rule)));
 
             rule.Filenames.MatchType = FilenamesMatchType.ALL_FILES;
+            rule.Time.PeriodValue = 1;
+            Assert.Equal(new[] { "big", "old" }, Handled(Run(rule)));
             rule.Time.PeriodValue = 5;
             Assert.Equal(new[] { "old" }, Handled(Run(rule)));
             rule.Time.OlderNewerType = OlderNewerType.NEWER;

@@ -171,6 +171,7 @@ namespace draranor.jobs
                     JobItem nji = null;
                     // Only WAITING jobs are started. PAUSED, STOPPED and FINISHED jobs are
                     // skipped.
+                    lock (jobs)
                     foreach (var item in jobs)
                     {
                         if (item.State == JobState.WAITING)
@@ -227,7 +228,7 @@ namespace draranor.jobs
         {
             JobItem ji = new JobItem(rule);
 
-            jobs.Add(ji);
+            lock (jobs) jobs.Add(ji);
 
             if (OnAddJob != null) { OnAddJob(ji); }
         }
@@ -264,7 +265,7 @@ namespace draranor.jobs
                     }
 
                     RemoveJobReport(ji);
-                    jobs.RemoveAt(i);
+                    lock (jobs) jobs.RemoveAt(i);
                 }
             }
         }
