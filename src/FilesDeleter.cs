@@ -281,15 +281,15 @@ try
                     case MatchFilesWhichType.OLDER_NEWER_THAN_DATE:
                         {
                             log.Info("MatchFilesWhichType.OLDER_NEWER_THAN_DATE");
-                            bool result2 = MatchOlderNewerThanDate(fileInfo, time);
-                            if (!result2) continue;
+                            bool matched = MatchOlderNewerThanDate(fileInfo, time);
+                            if (!matched) continue;
                             break;
                         }
                     case MatchFilesWhichType.OLDER_NEWER_BETWEEN:
                         {
                             log.Info("MatchFilesWhichType.OLDER_NEWER_BETWEEN");
-                            bool result2 = MatchFilesBetween(fileInfo, time);
-                            if (!result2) continue;
+                            bool matched = MatchFilesBetween(fileInfo, time);
+                            if (!matched) continue;
                             break;
                         }
                 }

@@ -40,10 +40,10 @@ namespace draranor
                 log.Info("loading xml file");
                 doc.Load(Path);
                 // The rules element is the first child of the root element.
-                XmlNode rootEl = doc.DocumentElement.ChildNodes[0];
-                log.Info("xml file: {0}", rootEl.InnerXml);
+                XmlNode rulesEl = doc.DocumentElement.ChildNodes[0];
+                log.Info("xml file: {0}", rulesEl.InnerXml);
 
-                foreach (XmlNode rule in rootEl.ChildNodes)
+                foreach (XmlNode rule in rulesEl.ChildNodes)
                 {
                     // Rules without an id get one from the parameterless RuleDesc constructor.
                     string id = rule.Attributes["id"] != null ? rule.Attributes["id"].InnerText : null;
@@ -69,14 +69,14 @@ namespace draranor
 
                     // Sections that are absent keep the defaults set by RuleDesc; unknown child
                     // elements are ignored.
-                    foreach (XmlNode planeData in rule.ChildNodes)
+                    foreach (XmlNode section in rule.ChildNodes)
                     {
-                        if (planeData.Name.Equals("folders"))
+                        if (section.Name.Equals("folders"))
                         {
                             log.Info("folders");
 
                             var list = new List<FolderDesc>();
-                            foreach (XmlNode folder in planeData.ChildNodes)
+                            foreach (XmlNode folder in section.ChildNodes)
                             {
                                 var fd = new FolderDesc();
                                 fd.Path = folder.Attributes["path"].InnerText;
@@ -88,47 +88,47 @@ namespace draranor
 
                             d.Folders = list;
                         }
-                        else if (planeData.Name.Equals("time"))
+                        else if (section.Name.Equals("time"))
                         {
                             log.Info("time");
 
                             var dt = new TimeOlderDesc();
                             dt.MatchFilesTimeType = TimeMatchTypeExt.FromString(
-                                planeData.Attributes["match"].InnerText);
+                                section.Attributes["match"].InnerText);
                             dt.MatchFilesType = MatchFilesWhichTypeExt.FromString(
-                                planeData.Attributes["type"].InnerText);
+                                section.Attributes["type"].InnerText);
 
                             switch (dt.MatchFilesType)
                             {
                                 case MatchFilesWhichType.OLDER_NEWER_THAN_X:
                                     dt.OlderNewerType = OlderNewerTypeExt.FromString(
-                                        planeData.SelectSingleNode("type").Attributes["older-newer"].InnerText);
+                                        section.SelectSingleNode("type").Attributes["older-newer"].InnerText);
                                     // Despite the attribute name "days", this is the count in the
                                     // unit given by "period".
                                     dt.PeriodValue = int.Parse(
-                                        planeData.SelectSingleNode("type").Attributes["days"].InnerText);
-                                    dt.PeriodType = PeriodTypeExt.FromString(planeData.SelectSingleNode("type")
+                                        section.SelectSingleNode("type").Attributes["days"].InnerText);
+                                    dt.PeriodType = PeriodTypeExt.FromString(section.SelectSingleNode("type")
                                         .Attributes["period"].InnerText);
                                     break;
                                 case MatchFilesWhichType.OLDER_NEWER_THAN_DATE:
                                     dt.OlderNewerType = OlderNewerTypeExt.FromString(
-                                        planeData.SelectSingleNode("type").Attributes["older-newer"].InnerText);
+                                        section.SelectSingleNode("type").Attributes["older-newer"].InnerText);
                                     // Written with ToShortDateString in the current culture;
                                     // parsing on a machine with a different date format may
                                     // misread or reject it.
                                     dt.LeftDate =
                                         DateTime.Parse(
-                                            planeData.SelectSingleNode("type").Attributes["date"].InnerText);
+                                            section.SelectSingleNode("type").Attributes["date"].InnerText);
                                     break;
                                 case MatchFilesWhichType.OLDER_NEWER_BETWEEN:
                                     dt.AreArentType = AreArentTypeExt.FromString(
-                                        planeData.SelectSingleNode("type").Attributes["are-arent"].InnerText);
+                                        section.SelectSingleNode("type").Attributes["are-arent"].InnerText);
                                     dt.LeftDate =
                                         DateTime.Parse(
-                                            planeData.SelectSingleNode("type").Attributes["date-left"].InnerText);
+                                            section.SelectSingleNode("type").Attributes["date-left"].InnerText);
                                     dt.RightDate =
                                         DateTime.Parse(
-                                            planeData.SelectSingleNode("type").Attributes["date-right"].InnerText);
+                                            section.SelectSingleNode("type").Attributes["date-right"].InnerText);
                                     break;
                             }
 
@@ -136,19 +136,19 @@ namespace draranor
 
                             d.Time = dt;
                         }
-                        else if (planeData.Name.Equals("files"))
+                        else if (section.Name.Equals("files"))
                         {
                             log.Info("files:");
 
                             var fl = new FilenamesDesc();
 
                             fl.MatchType = FilenamesMatchTypeExt.FromString(
-                                planeData.Attributes["type"].InnerText);
+                                section.Attributes["type"].InnerText);
                             log.Info("match type: [{0}]", FilenamesMatchTypeExt.ToString(fl.MatchType));
 
                             // Children other than file and by-size are skipped. If several by-size
                             // elements appear, the last one wins.
-                            foreach (XmlNode file in planeData.ChildNodes)
+                            foreach (XmlNode file in section.ChildNodes)
                             {
                                 if (file.Name.Equals("file"))
                                 {
@@ -176,32 +176,32 @@ namespace draranor
                             }
 
                             // These attributes are on the files element itself, not its children.
-                            fl.DeleteHiddenFiles = planeData.Attributes["hidden"].InnerText.Equals("yes");
+                            fl.DeleteHiddenFiles = section.Attributes["hidden"].InnerText.Equals("yes");
                             log.Info("delete hidden files: [{0}]", fl.DeleteHiddenFiles.ToString());
-                            fl.DeleteSystemFiles = planeData.Attributes["system"].InnerText.Equals("yes");
+                            fl.DeleteSystemFiles = section.Attributes["system"].InnerText.Equals("yes");
                             log.Info("delete system files: [{0}]", fl.DeleteSystemFiles.ToString());
-                            fl.DeleteReadOnly = planeData.Attributes["read-only"].InnerText.Equals("yes");
+                            fl.DeleteReadOnly = section.Attributes["read-only"].InnerText.Equals("yes");
                             log.Info("delete read only: [{0}]", fl.DeleteReadOnly);
                             d.Filenames = fl;
                         }
-                        else if (planeData.Name.Equals("action"))
+                        else if (section.Name.Equals("action"))
                         {
                             log.Info("action:");
 
                             var da = new ActionDesc();
-                            da.Type = DeleteActionTypeExt.FromString(planeData.Attributes["type"].InnerText);
+                            da.Type = DeleteActionTypeExt.FromString(section.Attributes["type"].InnerText);
                             log.Info("type: [{0}]", DeleteActionTypeExt.ToString(da.Type));
-                            da.DirPath = planeData.Attributes["path"].InnerText;
+                            da.DirPath = section.Attributes["path"].InnerText;
                             log.Info("dir path: [{0}]", da.DirPath);
-                            da.OverwriteFiles = planeData.Attributes["overwrite"].InnerText.Equals("yes");
+                            da.OverwriteFiles = section.Attributes["overwrite"].InnerText.Equals("yes");
                             log.Info("overwrite files: [{0}]", da.OverwriteFiles.ToString());
-                            da.KeepStructure = planeData.Attributes["keep-structure"].InnerText.Equals("yes");
+                            da.KeepStructure = section.Attributes["keep-structure"].InnerText.Equals("yes");
                             log.Info("keep structure: [{0}]", da.KeepStructure.ToString());
-                            da.Compress = planeData.Attributes["compress"].InnerText.Equals("yes");
+                            da.Compress = section.Attributes["compress"].InnerText.Equals("yes");
                             log.Info("compress: [{0}]", da.Compress.ToString());
-                            da.ZipFilename = planeData.Attributes["zip-filename"].InnerText;
+                            da.ZipFilename = section.Attributes["zip-filename"].InnerText;
                             log.Info("zip filename: [{0}]", da.ZipFilename);
-                            da.ZipAppendDate = planeData.Attributes["zip-append-date"].InnerText.Equals("yes");
+                            da.ZipAppendDate = section.Attributes["zip-append-date"].InnerText.Equals("yes");
                             log.Info("zip append date: [{0}]", da.ZipAppendDate.ToString());
 
                             d.Action = da;

@@ -30,14 +30,14 @@ namespace draranor
             // Two version parts are written, for example "2.1".
             rootEl.SetAttribute("version", version.ToString(2));
 
-            XmlElement plane = doc.CreateElement("rules");
+            XmlElement rulesEl = doc.CreateElement("rules");
             foreach (RuleDesc rule in settings.Rules)
             {
-                XmlElement planeData = doc.CreateElement("rule");
-                planeData.SetAttribute("enabled", rule.Active ? "yes" : "no");
-                planeData.SetAttribute("name", rule.Name);
+                XmlElement ruleEl = doc.CreateElement("rule");
+                ruleEl.SetAttribute("enabled", rule.Active ? "yes" : "no");
+                ruleEl.SetAttribute("name", rule.Name);
                 // The id is written back so that a later read keeps the same rule identity.
-                planeData.SetAttribute("id", rule.Id);
+                ruleEl.SetAttribute("id", rule.Id);
 
                 XmlElement foldersEl = doc.CreateElement("folders");
                 foreach (FolderDesc folder in rule.Folders)
@@ -48,7 +48,7 @@ namespace draranor
                     folderEl.SetAttribute("delete-empty", folder.DeleteEmptyFolders ? "yes" : "no");
                     foldersEl.AppendChild(folderEl);
                 }
-                planeData.AppendChild(foldersEl);
+                ruleEl.AppendChild(foldersEl);
 
                 XmlElement timeEl = doc.CreateElement("time");
                 timeEl.SetAttribute("match", TimeMatchTypeExt.ToString(rule.Time.MatchFilesTimeType));
@@ -79,7 +79,7 @@ namespace draranor
                         break;
                 }
                 timeEl.AppendChild(typeEl);
-                planeData.AppendChild(timeEl);
+                ruleEl.AppendChild(timeEl);
 
                 XmlElement filesEl = doc.CreateElement("files");
                 filesEl.SetAttribute("type", FilenamesMatchTypeExt.ToString(rule.Filenames.MatchType));
@@ -102,7 +102,7 @@ namespace draranor
                 filesEl.SetAttribute("hidden", rule.Filenames.DeleteHiddenFiles ? "yes" : "no");
                 filesEl.SetAttribute("system", rule.Filenames.DeleteSystemFiles ? "yes" : "no");
                 filesEl.SetAttribute("read-only", rule.Filenames.DeleteReadOnly ? "yes" : "no");
-                planeData.AppendChild(filesEl);
+                ruleEl.AppendChild(filesEl);
 
                 XmlElement actionEl = doc.CreateElement("action");
                 actionEl.SetAttribute("type", DeleteActionTypeExt.ToString(rule.Action.Type));
@@ -114,11 +114,11 @@ namespace draranor
                 // reads back as an empty string rather than null.
                 actionEl.SetAttribute("zip-filename", rule.Action.ZipFilename);
                 actionEl.SetAttribute("zip-append-date", rule.Action.ZipAppendDate ? "yes" : "no");
-                planeData.AppendChild(actionEl);
+                ruleEl.AppendChild(actionEl);
 
-                plane.AppendChild(planeData);
+                rulesEl.AppendChild(ruleEl);
             }
-            rootEl.AppendChild(plane);
+            rootEl.AppendChild(rulesEl);
 
             // SettingsReader reads the rules element from this root element.
             doc.AppendChild(rootEl);
