@@ -29,9 +29,9 @@ namespace draranor
             // container unless they set their own.
             var font = System.Drawing.SystemFonts.MessageBoxFont;
 
-            foreach (var control in this.Controls)
+            foreach (Control control in this.Controls)
             {
-                ((Control)control).Font = font;
+                control.Font = font;
             }
 
             this.Font = font;

@@ -17,7 +17,7 @@ namespace draranor
 
             // The trailing separator is kept in the shown text and in the path that is opened.
             wndTextLogsPath.Text = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
-                "MSH Delete Files Older Than") + Path.DirectorySeparatorChar;
+                DEFS.APP_NAME) + Path.DirectorySeparatorChar;
 
             // Checked once at construction; if the folder appears later, the button stays disabled
             // until the dialog is reopened.

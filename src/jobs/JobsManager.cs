@@ -56,10 +56,9 @@ namespace draranor.jobs
         {
             if (!Directory.Exists(appData)) { Directory.CreateDirectory(appData); }
 
-            string s = Path.Combine(appData, "jobs.xml"); ;
             string content = SerializerToXML.Serialize(jobs);
 
-            File.WriteAllText(s, content);
+            File.WriteAllText(Path.Combine(appData, "jobs.xml"), content);
 
             string reportPath = Path.Combine(appData, "reports");
             if (!Directory.Exists(reportPath))
